@@ -151,7 +151,7 @@ namespace NM_MAIN
                 else
                 {
                     // Version 2.1 gives "Qlpay 2.1\" under Programs, files matching "2.1_*.user",
-                    // and "Exe_2.1\" under the program root.
+                    // and "Exe_2.1" under the program root.
                     string smCoredir = "Qlpay " + _smVerExe + "\\";
                     string smCorepath = Path.Combine(smQLPAY, smCoredir);
                     // A missing start-menu folder is skipped. A missing program folder throws
@@ -173,7 +173,7 @@ namespace NM_MAIN
                         }
                     }
 
-                    smCoredir = "Exe_" + _smVerExe + "\\";
+                    smCoredir = "Exe_" + _smVerExe;
                     string smExepath = Path.Combine(_smExeHead, smCoredir);
                     Directory.Delete(smExepath, true);
                 }

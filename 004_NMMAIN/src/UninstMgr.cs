@@ -80,7 +80,7 @@ public class UninstMgr
             }
             //-------------------------------
             string sSubExe = "Exe_" + this._smVerExe;
-            string dirRedColRoot = this._smQlRoot + "\\" + sSubExe;
+            string dirRedColRoot = Path.Combine(this._smQlRoot, sSubExe);
             Directory.Delete(dirRedColRoot, true);
             //-------------------
             string sleaf = "user_" + this._smVerExe + ".cfg";

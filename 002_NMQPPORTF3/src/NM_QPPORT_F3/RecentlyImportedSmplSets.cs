@@ -47,7 +47,7 @@ namespace NM_QPPORT_F3
 
         public unsafe void sortkeys()
         {
-            Module1.azl(_sslist);
+            Module1.azl(Module1.uw);
         }
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

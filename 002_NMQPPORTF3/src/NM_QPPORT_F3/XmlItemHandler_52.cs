@@ -26,7 +26,7 @@ namespace NM_QPPORT_F3 {
 		private NodeType							m_nodetype;
 		private Stack<uint>							m_currElementStack;
 		private uint								m_impendingBodytext;
-		private IntRecMgr*							m_recmgr;
+		private IntRecMgr							m_recmgr;
 
 		/// <summary>
 		/// The code depends on the enclosing element. Container codes are 0x8000 lot, 0x4000 prop,
@@ -159,14 +159,14 @@ namespace NM_QPPORT_F3 {
 		{
 			IntPtr pVal = Marshal.StringToHGlobalAnsi(smValue);
 
-			int iRC = m_recmgr->addItem(addingitem, (sbyte*)pVal.ToPointer());
+			int iRC = m_recmgr.addItem(addingitem, (sbyte*)pVal.ToPointer());
 
 			return iRC;
 		}
 
 		private void destroyRecMgr()
 		{
-			IntRecMgr*		pRecmgr = m_recmgr;
+			IntRecMgr		pRecmgr = m_recmgr;
 			if (pRecmgr != null) {
 				IntRecMgr.destroy(pRecmgr);
 				m_recmgr = null;
@@ -179,7 +179,7 @@ namespace NM_QPPORT_F3 {
 		{
 			m_recmgr = IntRecMgr.create();
 
-			return m_recmgr->ini();
+			return m_recmgr.ini();
 		}
 
 		/// <summary>
@@ -188,10 +188,10 @@ namespace NM_QPPORT_F3 {
 		/// </summary>
 		public void rel()
 		{
-			IntRecMgr*		pRecmgr;
+			IntRecMgr		pRecmgr;
 			pRecmgr = m_recmgr;
 			if (m_recmgr != null) {
-				m_recmgr->rel();
+				m_recmgr.rel();
 
 				pRecmgr = m_recmgr;
 				if (pRecmgr != null) {
@@ -210,7 +210,7 @@ namespace NM_QPPORT_F3 {
 			// Values reach the native side as ANSI strings in the system code page, so characters
 			// outside it are not kept.
 			IntPtr		pVal = Marshal.StringToHGlobalAnsi(value);
-			int			iRC = m_recmgr->addItem(xx, (sbyte*)pVal.ToPointer());
+			int			iRC = m_recmgr.addItem(xx, (sbyte*)pVal.ToPointer());
 
 			return iRC;
 		}
@@ -228,7 +228,7 @@ namespace NM_QPPORT_F3 {
 			uint	xx = m_impendingBodytext;
 
 			IntPtr		pVal = Marshal.StringToHGlobalAnsi(value);
-			int			iRC = m_recmgr->addItem(xx, (sbyte*)pVal.ToPointer());
+			int			iRC = m_recmgr.addItem(xx, (sbyte*)pVal.ToPointer());
 
 			m_impendingBodytext = 0;
 
@@ -272,10 +272,10 @@ namespace NM_QPPORT_F3 {
 				case 0x00008000:
 					break;
 				case 0x00004000:
-					rv = m_recmgr->onLot(false);
+					rv = m_recmgr.onLot(false);
 					break;
 				case 0x00002000:
-					rv = m_recmgr->onLot(false);
+					rv = m_recmgr.onLot(false);
 					break;
 				}
 				break;
@@ -284,7 +284,7 @@ namespace NM_QPPORT_F3 {
 			case 0x00002000: //lab
 				switch (xx) {
 				case 0x00001000:
-					rv = m_recmgr->onLab(false);
+					rv = m_recmgr.onLab(false);
 					break;
 				}
 				break;
@@ -312,16 +312,16 @@ namespace NM_QPPORT_F3 {
 
 			switch (xx) {
 			case 0x00008000:
-				rv = m_recmgr->onLot(true);
+				rv = m_recmgr.onLot(true);
 				break;
 			case 0x00004000:
-				rv = m_recmgr->onProp(true);
+				rv = m_recmgr.onProp(true);
 				break;
 			case 0x00002000:
-				rv = m_recmgr->onLab(true);
+				rv = m_recmgr.onLab(true);
 				break;
 			case 0x00001000:
-				rv = m_recmgr->onSample(true);
+				rv = m_recmgr.onSample(true);
 				break;
 			case 0x00010000:
 				break;

@@ -24,8 +24,8 @@ namespace NM_QPPORT_F3 {
 	}
 
 	/// <summary>
-	/// A native std::string and std::vector of them. The export keeps its column names and sample
-	/// table name in these; nothing here reads them.
+	/// A native std::string and std::vector of them, the types of ExportShell's column names and
+	/// samples table name, which the port-file code leaves unused.
 	/// </summary>
 	internal struct StdString
 	{

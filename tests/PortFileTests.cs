@@ -177,6 +177,25 @@ public unsafe class PortFileTests
 		}
 	}
 
+	[Fact]
+	public void ImportOfAFileWithNoLotLeavesAnEmptyList()
+	{
+		using (TempDir tmp = new TempDir()) {
+			RecentlyImportedSmplSets.get().rel();
+			DbQlpfMain* db = DbQlpfMain.open("a.qdb");
+			Export(db, "empty.xml");
+
+			Assert.Equal(0, Import(db, "empty.xml"));
+
+			RecentlyImportedSmplSets sets = RecentlyImportedSmplSets.get();
+			sets.sortkeys();
+			sets.clear();
+			Assert.Empty(Recorded());
+			sets.rel();
+			DbQlpfMain.close(db);
+		}
+	}
+
 	static long[] Recorded()
 	{
 		List<long> kbs = new List<long>();

@@ -161,6 +161,10 @@ internal partial class Module1
 	{
 		DbQlpfCore* db = (DbQlpfCore*)self->_db;
 		List<MergeCandLot_s> cands = self->getCands();
+		if (uw == null) {
+			uw = (CimportedStatus*)NativeNew((uint)sizeof(CimportedStatus));
+			*uw = default(CimportedStatus);
+		}
 		for (int i = 0; i < cands.Count; ++i) {
 			IntRecMgr.IntRecLot lot = IntRecMgr.LotsRead[i];
 			long kbLot = cands[i].Id;
@@ -191,10 +195,6 @@ internal partial class Module1
 							db->getTblSamples()->addResult(kbSmpl, kbProp, rslt.Value);
 						}
 					}
-				}
-				if (uw == null) {
-					uw = (CimportedStatus*)NativeNew((uint)sizeof(CimportedStatus));
-					*uw = default(CimportedStatus);
 				}
 				uw->add(kbLot, kbLab);
 			}

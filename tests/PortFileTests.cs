@@ -206,6 +206,45 @@ public unsafe class PortFileTests
 		return kbs.ToArray();
 	}
 
+	struct MallInfo2
+	{
+		public UIntPtr arena, ordblks, smblks, hblks, hblkhd, usmblks, fsmblks, uordblks, fordblks, keepcost;
+	}
+
+	[DllImport("libc")]
+	static extern MallInfo2 mallinfo2();
+
+	static long MallocInUse()
+	{
+		MallInfo2 mi = mallinfo2();
+		return (long)mi.uordblks + (long)mi.hblkhd;
+	}
+
+	/// <summary>
+	/// Each attribute and body text goes to the record manager as a native string: 400 result
+	/// names and 400 remarks of 20,000 characters each, none of them kept, leave no native memory.
+	/// The second import is measured, after the first has compiled the import path.
+	/// </summary>
+	[Fact]
+	public void ImportFreesTheNativeCopyOfEachValue()
+	{
+		using (TempDir tmp = new TempDir()) {
+			string big = new string('x', 20000);
+			System.Text.StringBuilder xml = new System.Text.StringBuilder("<QLPAY version=\"2\"><Lot projectID=\"P\" itemname=\"I\" lotname=\"L\"><Lab name=\"A\"><Sample number=\"1\">");
+			for (int i = 0; i < 400; ++i) {
+				xml.Append("<prop name=\"" + big + "\">1</prop><remark>" + big + "</remark>");
+			}
+			File.WriteAllText("big.xml", xml.Append("</Sample></Lab></Lot></QLPAY>").ToString());
+			DbQlpfMain* db = DbQlpfMain.open("a.qdb");
+			Assert.Equal(0, Import(db, "big.xml"));
+
+			long before = MallocInUse();
+			Assert.Equal(0, Import(db, "big.xml"));
+			Assert.InRange(MallocInUse() - before, long.MinValue, 4000000);
+			DbQlpfMain.close(db);
+		}
+	}
+
 	[Fact]
 	public void MalformedFileOrWrongVersionChangesNothing()
 	{

@@ -72,8 +72,8 @@ internal partial class PortFileReader
 					}
 
 					// An empty element such as <x/> has no EndElement node, so its end is sent
-					// here to keep the handler's stack balanced.
-					if (isEmpty) {
+					// here to keep the handler's stack balanced, unless an attribute was refused.
+					if (isEmpty && iRC == 0) {
 						iRC = _itemHandler.acceptElementEnd();
 					}
 					if (iRC != 0) {

@@ -108,8 +108,8 @@ namespace NM_MAIN
         public string go()
         {
 
-            // Any exception stops all later steps, and its message is returned. Null means
-            // success.
+            // Any exception, or a user that could not be removed, stops all later steps, and its
+            // message is returned. Null means success.
             string smErr = null;
 
             try
@@ -142,6 +142,11 @@ namespace NM_MAIN
                             break;
                         }
                     }
+                    if (!bOK)
+                    {
+                        // The inventory and the program root stay for the users left untouched.
+                        return "A user's QL-PAY files could not be removed, see " + smInventoryPath;
+                    }
 
                     // These roots are deleted last, after the inventory files inside them have
                     // been read.
@@ -171,6 +176,10 @@ namespace NM_MAIN
                         {
                             break;
                         }
+                    }
+                    if (!bOK)
+                    {
+                        return "A user's QL-PAY files could not be removed, see " + smInventoryPath;
                     }
 
                     smCoredir = "Exe_" + _smVerExe;

@@ -13,6 +13,7 @@ namespace NM_QPPORT_F3
             if (!_iscst)
             {
                 _this = new RecentlyImportedSmplSets();
+                _iscst = true;
             }
             return _this;
         }

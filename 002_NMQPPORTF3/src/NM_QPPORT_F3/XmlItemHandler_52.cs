@@ -160,6 +160,7 @@ namespace NM_QPPORT_F3 {
 			IntPtr pVal = Marshal.StringToHGlobalAnsi(smValue);
 
 			int iRC = m_recmgr.addItem(addingitem, (sbyte*)pVal.ToPointer());
+			Marshal.FreeHGlobal(pVal);
 
 			return iRC;
 		}
@@ -208,9 +209,10 @@ namespace NM_QPPORT_F3 {
 			Debug.Assert((xx & 2) != 0); // attribut cache should be "&2" only
 
 			// Values reach the native side as ANSI strings in the system code page, so characters
-			// outside it are not kept.
+			// outside it are not kept. addItem copies the value, so the native string is freed.
 			IntPtr		pVal = Marshal.StringToHGlobalAnsi(value);
 			int			iRC = m_recmgr.addItem(xx, (sbyte*)pVal.ToPointer());
+			Marshal.FreeHGlobal(pVal);
 
 			return iRC;
 		}
@@ -229,6 +231,7 @@ namespace NM_QPPORT_F3 {
 
 			IntPtr		pVal = Marshal.StringToHGlobalAnsi(value);
 			int			iRC = m_recmgr.addItem(xx, (sbyte*)pVal.ToPointer());
+			Marshal.FreeHGlobal(pVal);
 
 			m_impendingBodytext = 0;
 

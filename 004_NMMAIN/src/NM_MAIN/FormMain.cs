@@ -16,8 +16,9 @@ namespace NM_MAIN
         public FormMain()
         {
             InitializeComponent();
-            _bnOK.Enabled = false;
+            // Setting the text enables OK, so OK is disabled after it, until the result comes.
             _tbReport.Text = "Uninstalling QL-PAY . . . \r\n";
+            _bnOK.Enabled = false;
         }
         /// <summary>
         /// Must be called before the form is shown, because the removal starts from the Shown

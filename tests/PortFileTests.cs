@@ -199,9 +199,9 @@ public unsafe class PortFileTests
 	static long[] Recorded()
 	{
 		List<long> kbs = new List<long>();
-		for (int i = 0; i < Module1.uw->_nKeys; ++i) {
-			kbs.Add(Module1.uw->_keys[i].kb_lot);
-			kbs.Add(Module1.uw->_keys[i].kb_lab);
+		for (int i = 0; i < Module1.importedStatus->_nKeys; ++i) {
+			kbs.Add(Module1.importedStatus->_keys[i].kb_lot);
+			kbs.Add(Module1.importedStatus->_keys[i].kb_lab);
 		}
 		return kbs.ToArray();
 	}

@@ -32,7 +32,7 @@ internal static partial class Module1
       finally
       {
         if (!constructed)
-          NativeDelete((void*)obj);
+          NativeDelete(obj);
       }
       // Stored in the static field before any load runs, so GetImportDb and IntRecMgrIni see this
       // object from this point on.
@@ -93,7 +93,7 @@ internal static partial class Module1
     /// Runs read, prepare, apply in that order. It stops at the first nonzero result and returns
     /// it, so apply never runs on a file that failed to read or prepare.
     /// </summary>
-    internal static unsafe int ImportShellSubXmb(NM_QPPORT_F3.ImportShellSub* self, sbyte* szPath) {
+    internal static unsafe int ImportShellSubProcess(NM_QPPORT_F3.ImportShellSub* self, sbyte* szPath) {
       int result = ImportShellSubRead(self, szPath);
       if (result == 0)
       {
@@ -111,8 +111,8 @@ internal static partial class Module1
     internal static unsafe void* ImportShellSubDelete(NM_QPPORT_F3.ImportShellSub* self, uint flags) {
       CandLotVectorDestroy((std.di*)((byte*)self + 8));
       if ((flags & 1u) != 0u)
-        NativeDelete((void*)self);
-      return (void*)self;
+        NativeDelete(self);
+      return self;
     }
 
     /// <summary>
@@ -146,7 +146,7 @@ internal static partial class Module1
     }
 
     internal static unsafe void CandLotAllocatorDeallocate(std.dl* self, NM_QPPORT_F3.MergeCandLot_s* _Ptr, uint _Count) {
-      NativeDelete((void*)_Ptr);
+      NativeDelete(_Ptr);
     }
 
     internal static unsafe std.dp* CandVectorInit(std.dp* self) {
@@ -157,7 +157,7 @@ internal static partial class Module1
     }
 
     internal static unsafe void CandLotAllocatorFree(std.dj* self, NM_QPPORT_F3.MergeCandLot_s* _Ptr, uint count) {
-      NativeDelete((void*)_Ptr);
+      NativeDelete(_Ptr);
     }
 
     internal static unsafe std.dl* CandLotAllocatorSelf(std.dl* self) {
@@ -213,7 +213,7 @@ internal static partial class Module1
     }
 
     internal static unsafe void CandLabAllocatorDeallocate(std.du* self, NM_QPPORT_F3.MergeCandLot_s.MergeCandLab_s* _Ptr, uint _Count) {
-      NativeDelete((void*)_Ptr);
+      NativeDelete(_Ptr);
     }
 
     /// <summary>
@@ -236,11 +236,11 @@ internal static partial class Module1
     }
 
     internal static unsafe void CandPropAllocatorDeallocate(std.dy* self, NM_QPPORT_F3.MergeCandLot_s.MergeCandProp_s* _Ptr, uint _Count) {
-      NativeDelete((void*)_Ptr);
+      NativeDelete(_Ptr);
     }
 
     internal static unsafe void CandLabWrapAllocatorDeallocate(std.eb* self, NM_QPPORT_F3.MergeCandLot_s.MergeCandLab_s* _Ptr, uint count) {
-      NativeDelete((void*)_Ptr);
+      NativeDelete(_Ptr);
     }
 
     internal static unsafe std.du* CandLabAllocatorSelf(std.du* self) {
@@ -248,7 +248,7 @@ internal static partial class Module1
     }
 
     internal static unsafe void CandPropWrapAllocatorDeallocate(std.ec* self, NM_QPPORT_F3.MergeCandLot_s.MergeCandProp_s* _Ptr, uint count) {
-      NativeDelete((void*)_Ptr);
+      NativeDelete(_Ptr);
     }
 
     internal static unsafe std.dy* CandPropAllocatorSelf(std.dy* self) {
@@ -322,8 +322,8 @@ internal static partial class Module1
     internal static unsafe void* CandPropDelete(NM_QPPORT_F3.MergeCandLot_s.MergeCandProp_s* self, uint flags) {
       CandPropDestruct(self);
       if ((flags & 1u) != 0u)
-        NativeDelete((void*)self);
-      return (void*)self;
+        NativeDelete(self);
+      return self;
     }
 
     /// <summary>
@@ -344,8 +344,8 @@ internal static partial class Module1
     internal static unsafe void* IntRecMgrDelete(NM_QPPORT_F3.IntRecMgr* self, uint flags) {
       IntRecMgrDestruct(self);
       if ((flags & 1u) != 0u)
-        NativeDelete((void*)self);
-      return (void*)self;
+        NativeDelete(self);
+      return self;
     }
 
     internal static unsafe NM_QPDB_F3.DbQlpfImport* GetImportDb() {

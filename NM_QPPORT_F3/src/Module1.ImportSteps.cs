@@ -20,9 +20,9 @@ internal partial class Module1
 	/// The recently imported (lot, lab) keys. The first apply makes it, and
 	/// RecentlyImportedSmplSets sorts, empties and releases it.
 	/// </summary>
-	internal unsafe static CimportedStatus* uw;
+	internal unsafe static CimportedStatus* importedStatus;
 
-	internal static double us, uq, uo, um, uk, vf, vd, vb, uz, ux;
+	internal static double boundStartA, boundA, boundB, boundC, boundD, boundStartE, boundE, boundF, boundG, boundH;
 
 	/// <summary>
 	/// Native memory, by the C++ runtime's operators new and delete.
@@ -155,15 +155,16 @@ internal partial class Module1
 
 	/// <summary>
 	/// Adds to the database each lot, prop and lab that it lacks (one added earlier in this file is
-	/// found again), then every sample with its results, and records each (lot, lab) key in uw.
+	/// found again), then every sample with its results, and records each (lot, lab) key in
+	/// importedStatus.
 	/// </summary>
 	internal unsafe static int ImportShellSubApply(ImportShellSub* self)
 	{
 		DbQlpfCore* db = (DbQlpfCore*)self->_db;
 		List<MergeCandLot_s> cands = self->getCands();
-		if (uw == null) {
-			uw = (CimportedStatus*)NativeNew((uint)sizeof(CimportedStatus));
-			*uw = default(CimportedStatus);
+		if (importedStatus == null) {
+			importedStatus = (CimportedStatus*)NativeNew((uint)sizeof(CimportedStatus));
+			*importedStatus = default(CimportedStatus);
 		}
 		for (int i = 0; i < cands.Count; ++i) {
 			IntRecMgr.IntRecLot lot = IntRecMgr.LotsRead[i];
@@ -196,7 +197,7 @@ internal partial class Module1
 						}
 					}
 				}
-				uw->add(kbLot, kbLab);
+				importedStatus->add(kbLot, kbLab);
 			}
 		}
 		return 0;
@@ -205,7 +206,7 @@ internal partial class Module1
 	/// <summary>
 	/// Empties the vector at the start of status: frees its keys and zeroes its block and count.
 	/// </summary>
-	internal unsafe static void azx(void* status)
+	internal unsafe static void ImportedKeysClear(void* status)
 	{
 		CimportedStatus* s = (CimportedStatus*)status;
 		if (s->_keys != null) {
@@ -218,7 +219,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sorts the keys by KbLabHeadLess: by lot, then by lab.
 	/// </summary>
-	internal unsafe static void azl(CimportedStatus* status)
+	internal unsafe static void ImportedKeysSort(CimportedStatus* status)
 	{
 		KbLabHead* keys = status->_keys;
 		for (int i = 1; i < status->_nKeys; ++i) {
@@ -234,9 +235,9 @@ internal partial class Module1
 	/// <summary>
 	/// Releases what status holds, before its own memory is deleted.
 	/// </summary>
-	internal unsafe static void bae(CimportedStatus* status)
+	internal unsafe static void CimportedStatusDestruct(CimportedStatus* status)
 	{
-		azx(status);
+		ImportedKeysClear(status);
 	}
 
 	[SuppressUnmanagedCodeSecurity]
@@ -286,35 +287,35 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPPORT_F3.dll", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern MergeCandProp_s* arl([In][Out] MergeCandProp_s* p0, [In] MergeCandProp_s* p1);
+	internal unsafe static extern MergeCandProp_s* CandPropCopyConstruct([In][Out] MergeCandProp_s* p0, [In] MergeCandProp_s* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPPORT_F3.dll", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern MergeCandLot_s* aro([In][Out] MergeCandLot_s* p0, [In] MergeCandLot_s* p1);
+	internal unsafe static extern MergeCandLot_s* CandLotCopyConstruct([In][Out] MergeCandLot_s* p0, [In] MergeCandLot_s* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPPORT_F3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern MergeCandLab_s* awp([In] MergeCandLab_s* p0, [In] MergeCandLab_s* p1, [In][Out] MergeCandLab_s* p2, [In][Out] du* p3, int p4, _Nonscalar_ptr_iterator_tag p5);
+	internal unsafe static extern MergeCandLab_s* CandLabRangeCopy([In] MergeCandLab_s* p0, [In] MergeCandLab_s* p1, [In][Out] MergeCandLab_s* p2, [In][Out] du* p3, int p4, _Nonscalar_ptr_iterator_tag p5);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPPORT_F3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern MergeCandProp_s* awr([In] MergeCandProp_s* p0, [In] MergeCandProp_s* p1, [In][Out] MergeCandProp_s* p2, [In][Out] dy* p3, int p4, _Nonscalar_ptr_iterator_tag p5);
+	internal unsafe static extern MergeCandProp_s* CandPropRangeCopy([In] MergeCandProp_s* p0, [In] MergeCandProp_s* p1, [In][Out] MergeCandProp_s* p2, [In][Out] dy* p3, int p4, _Nonscalar_ptr_iterator_tag p5);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPPORT_F3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern MergeCandLot_s* awt([In] MergeCandLot_s* p0, [In] MergeCandLot_s* p1, [In][Out] MergeCandLot_s* p2, [In][Out] dl* p3, int p4, _Nonscalar_ptr_iterator_tag p5);
+	internal unsafe static extern MergeCandLot_s* CandLotRangeCopy([In] MergeCandLot_s* p0, [In] MergeCandLot_s* p1, [In][Out] MergeCandLot_s* p2, [In][Out] dl* p3, int p4, _Nonscalar_ptr_iterator_tag p5);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPPORT_F3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern MergeCandLab_s* axl([In] MergeCandLab_s* p0, [In] MergeCandLab_s* p1, [In][Out] MergeCandLab_s* p2, [In][Out] du* p3, _Nonscalar_ptr_iterator_tag p4);
+	internal unsafe static extern MergeCandLab_s* CandLabRangeRelocate([In] MergeCandLab_s* p0, [In] MergeCandLab_s* p1, [In][Out] MergeCandLab_s* p2, [In][Out] du* p3, _Nonscalar_ptr_iterator_tag p4);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPPORT_F3.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern MergeCandProp_s* axm([In] MergeCandProp_s* p0, [In] MergeCandProp_s* p1, [In][Out] MergeCandProp_s* p2, [In][Out] dy* p3, _Nonscalar_ptr_iterator_tag p4);
+	internal unsafe static extern MergeCandProp_s* CandPropRangeRelocate([In] MergeCandProp_s* p0, [In] MergeCandProp_s* p1, [In][Out] MergeCandProp_s* p2, [In][Out] dy* p3, _Nonscalar_ptr_iterator_tag p4);
 }

@@ -21,7 +21,6 @@ using PropConstIterator = std.fa;
 using PropIterator = std.ez;
 using PropPair = std.dy;
 using PropVector = std.ds;
-using VectorBase = std.an;
 
 internal partial class Module1
 {
@@ -38,15 +37,15 @@ internal partial class Module1
 			// 4294967264, which is just under 2^32.
 			if (134217727U < _Count)
 			{
-				// On an over-large count or a failed allocation, Module1.biy() is called and null
-				// is returned. Callers must not use the result in that case.
-				Module1.biy();
+				// On an over-large count or a failed allocation, Module1.ThrowBadAlloc() is called
+				// and null is returned. Callers must not use the result in that case.
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 			result = Module1.@new(_Count * 32U);
 			if (result == null)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 		}
@@ -74,13 +73,13 @@ internal partial class Module1
 			// bits.
 			if (51130563U < _Count)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 			result = Module1.@new(_Count * 84U);
 			if (result == null)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 		}
@@ -106,13 +105,13 @@ internal partial class Module1
 			// 76695844 * 56 = 4294967264, so the byte count cannot overflow a uint.
 			if (76695844U < _Count)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 			result = Module1.@new(_Count * 56U);
 			if (result == null)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 		}
@@ -168,21 +167,21 @@ internal partial class Module1
 				return;
 			}
 			// If this copy throws, constructed stays false and the finally block releases target.
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
 
 	/// <summary>
-	/// Same body as ConstructPropCopy. The "move" builds the record with the same Module1.arl call
-	/// as the copy does.
+	/// Same body as ConstructPropCopy. The "move" builds the record with the same
+	/// Module1.CandPropCopyConstruct call as the copy does.
 	/// </summary>
 	internal static unsafe void ConstructPropMove(PropPair* allocator, MergeCandProp_s* _Ptr, MergeCandProp_s* source)
 	{
@@ -195,14 +194,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -213,8 +212,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Lot counterpart of ConstructPropCopy, using Module1.aro. A null _Ptr skips construction and
-	/// cleanup.
+	/// Lot counterpart of ConstructPropCopy, using Module1.CandLotCopyConstruct. A null _Ptr skips
+	/// construction and cleanup.
 	/// </summary>
 	internal static unsafe void ConstructLotCopy(LotPair* allocator, MergeCandLot_s* _Ptr, MergeCandLot_s* source)
 	{
@@ -227,14 +226,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -250,14 +249,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -272,13 +271,13 @@ internal partial class Module1
 		{
 			if (134217727U < _Count)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 			result = Module1.@new(_Count * 32U);
 			if (result == null)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 		}
@@ -295,13 +294,13 @@ internal partial class Module1
 		{
 			if (51130563U < _Count)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 			result = Module1.@new(_Count * 84U);
 			if (result == null)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 		}
@@ -318,13 +317,13 @@ internal partial class Module1
 		{
 			if (76695844U < _Count)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 			result = Module1.@new(_Count * 56U);
 			if (result == null)
 			{
-				Module1.biy();
+				Module1.ThrowBadAlloc();
 				return null;
 			}
 		}
@@ -357,14 +356,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -385,14 +384,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -413,14 +412,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -441,38 +440,38 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
 
 	/// <summary>
-	/// Hands the range [_First, _Last) to Module1.awp with the non-scalar tag, so each element is
-	/// handled as a whole record. CopyLabRange makes the same call.
+	/// Hands the range [_First, _Last) to Module1.CandLabRangeCopy with the non-scalar tag, so each
+	/// element is handled as a whole record. CopyLabRange makes the same call.
 	/// </summary>
 	internal static unsafe MergeCandLab_s* MoveLabRange(MergeCandLab_s* _First, MergeCandLab_s* _Last, MergeCandLab_s* _Dest, LabPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.awp(_First, _Last, _Dest, _Al, 0, category);
+		return Module1.CandLabRangeCopy(_First, _Last, _Dest, _Al, 0, category);
 	}
 
 	internal static unsafe MergeCandProp_s* MovePropRange(MergeCandProp_s* _First, MergeCandProp_s* _Last, MergeCandProp_s* _Dest, PropPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.awr(_First, _Last, _Dest, _Al, 0, category);
+		return Module1.CandPropRangeCopy(_First, _Last, _Dest, _Al, 0, category);
 	}
 
 	internal static unsafe MergeCandLot_s* MoveLotRange(MergeCandLot_s* _First, MergeCandLot_s* _Last, MergeCandLot_s* _Dest, LotPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.awt(_First, _Last, _Dest, _Al, 0, category);
+		return Module1.CandLotRangeCopy(_First, _Last, _Dest, _Al, 0, category);
 	}
 
 	internal static unsafe void ConstructPropFromValue(PropAllocator* allocator, MergeCandProp_s* _Ptr, MergeCandProp_s* _Val)
@@ -486,14 +485,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, _Val);
+			Module1.CandPropCopyConstruct(_Ptr, _Val);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -509,14 +508,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, _Val);
+			Module1.CandLotCopyConstruct(_Ptr, _Val);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -625,14 +624,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -648,14 +647,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -668,7 +667,7 @@ internal partial class Module1
 	internal static unsafe MergeCandLab_s* CopyLabRange(MergeCandLab_s* _First, MergeCandLab_s* _Last, MergeCandLab_s* _Dest, LabPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.awp(_First, _Last, _Dest, _Al, 0, category);
+		return Module1.CandLabRangeCopy(_First, _Last, _Dest, _Al, 0, category);
 	}
 
 	internal static unsafe MergeCandLab_s** StoreLabPointer(MergeCandLab_s** _Dest, MergeCandLab_s* _Src)
@@ -685,7 +684,7 @@ internal partial class Module1
 	internal static unsafe MergeCandProp_s* CopyPropRange(MergeCandProp_s* _First, MergeCandProp_s* _Last, MergeCandProp_s* _Dest, PropPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.awr(_First, _Last, _Dest, _Al, 0, category);
+		return Module1.CandPropRangeCopy(_First, _Last, _Dest, _Al, 0, category);
 	}
 
 	internal static unsafe MergeCandProp_s** StorePropPointer(MergeCandProp_s** _Dest, MergeCandProp_s* _Src)
@@ -702,7 +701,7 @@ internal partial class Module1
 	internal static unsafe MergeCandLot_s* CopyLotRange(MergeCandLot_s* _First, MergeCandLot_s* _Last, MergeCandLot_s* _Dest, LotPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.awt(_First, _Last, _Dest, _Al, 0, category);
+		return Module1.CandLotRangeCopy(_First, _Last, _Dest, _Al, 0, category);
 	}
 
 	internal static unsafe MergeCandLot_s** StoreLotPointer(MergeCandLot_s** _Dest, MergeCandLot_s* _Src)
@@ -740,14 +739,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -763,31 +762,32 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
 
 	/// <summary>
-	/// Unlike MoveLabRange, this goes through Module1.axl and passes no extra 0 argument.
+	/// Unlike MoveLabRange, this goes through Module1.CandLabRangeRelocate and passes no extra 0
+	/// argument.
 	/// </summary>
 	internal static unsafe MergeCandLab_s* RelocateLabRange(MergeCandLab_s* _First, MergeCandLab_s* _Last, MergeCandLab_s* _Dest, LabPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.axl(_First, _Last, _Dest, _Al, category);
+		return Module1.CandLabRangeRelocate(_First, _Last, _Dest, _Al, category);
 	}
 
 	internal static unsafe MergeCandProp_s* RelocatePropRange(MergeCandProp_s* _First, MergeCandProp_s* _Last, MergeCandProp_s* _Dest, PropPair* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag category = default(_Nonscalar_ptr_iterator_tag);
-		return Module1.axm(_First, _Last, _Dest, _Al, category);
+		return Module1.CandPropRangeRelocate(_First, _Last, _Dest, _Al, category);
 	}
 
 	internal static unsafe MergeCandProp_s* DereferencePropIterator(PropIterator* iterator)
@@ -821,14 +821,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -849,14 +849,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -887,14 +887,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.arl(_Ptr, source);
+			Module1.CandPropCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -910,14 +910,14 @@ internal partial class Module1
 				constructed = true;
 				return;
 			}
-			Module1.aro(_Ptr, source);
+			Module1.CandLotCopyConstruct(_Ptr, source);
 			constructed = true;
 		}
 		finally
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)target, (void*)_Ptr);
+				Module1.delete(target, _Ptr);
 			}
 		}
 	}
@@ -932,23 +932,23 @@ internal partial class Module1
 	/// </summary>
 	internal static void InitializeBoundA()
 	{
-		// Module1.us must already hold its value before this runs.
-		Module1.uq = Module1.us + 1E+293;
+		// Module1.boundStartA must already hold its value before this runs.
+		Module1.boundA = Module1.boundStartA + 1E+293;
 	}
 
 	internal static void InitializeBoundB()
 	{
-		Module1.uo = Module1.uq + 1E+293;
+		Module1.boundB = Module1.boundA + 1E+293;
 	}
 
 	internal static void InitializeBoundC()
 	{
-		Module1.um = Module1.uo + 1E+293;
+		Module1.boundC = Module1.boundB + 1E+293;
 	}
 
 	internal static void InitializeBoundD()
 	{
-		Module1.uk = Module1.um + 1E+293;
+		Module1.boundD = Module1.boundC + 1E+293;
 	}
 
 	internal static unsafe LabConstIterator* GetLabBegin(LabVector* vector, LabConstIterator* result)
@@ -1124,36 +1124,36 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same chained rule as InitializeBoundA–D, in the order E, F, G, H, starting from Module1.vf.
+	/// Same chained rule as InitializeBoundA–D, in the order E, F, G, H, starting from
+	/// Module1.boundStartE.
 	/// </summary>
 	internal static void InitializeBoundE()
 	{
-		Module1.vd = Module1.vf + 1E+293;
+		Module1.boundE = Module1.boundStartE + 1E+293;
 	}
 
 	internal static void InitializeBoundF()
 	{
-		Module1.vb = Module1.vd + 1E+293;
+		Module1.boundF = Module1.boundE + 1E+293;
 	}
 
 	internal static void InitializeBoundG()
 	{
-		Module1.uz = Module1.vb + 1E+293;
+		Module1.boundG = Module1.boundF + 1E+293;
 	}
 
 	internal static void InitializeBoundH()
 	{
-		Module1.ux = Module1.uz + 1E+293;
+		Module1.boundH = Module1.boundG + 1E+293;
 	}
 
 	/// <summary>
-	/// Sets up the vector part at the start of the record first, then clears the 32-bit field at
-	/// offset 12.
+	/// Sets up the vector part at the start of the record first, then clears the room after it.
 	/// </summary>
 	internal static unsafe void InitImportedStatus(CimportedStatus* status)
 	{
-		Module1.azx((VectorBase*)status);
-		*(int*)((byte*)status + 12) = 0;
+		Module1.ImportedKeysClear(status);
+		status->_nRoom = 0;
 	}
 
 	/// <summary>

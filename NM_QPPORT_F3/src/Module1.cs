@@ -471,7 +471,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void biy();
+	internal static extern void ThrowBadAlloc();
 
 	/// <summary>
 	/// This uses StdCall, unlike the Cdecl runtime helpers around it. Changing the convention would

@@ -70,7 +70,7 @@ namespace NM_QPPORT_F3 {
 		{
 			fixed (ImportShellSub* self = &this) {
 				try {
-					return Module1.ImportShellSubXmb(self, szPath);
+					return Module1.ImportShellSubProcess(self, szPath);
 				}
 				catch (XmlException) {
 					return -1;

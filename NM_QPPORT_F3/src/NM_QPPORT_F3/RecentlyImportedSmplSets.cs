@@ -4,16 +4,16 @@ namespace NM_QPPORT_F3
 {
     public class RecentlyImportedSmplSets : System.IDisposable
     {
-        private static bool _iscst = false;
+        private static bool _isConstructed = false;
         private static RecentlyImportedSmplSets _this = null;
         private unsafe CimportedStatus* _sslist;
 
         public static RecentlyImportedSmplSets get()
         {
-            if (!_iscst)
+            if (!_isConstructed)
             {
                 _this = new RecentlyImportedSmplSets();
-                _iscst = true;
+                _isConstructed = true;
             }
             return _this;
         }
@@ -25,30 +25,28 @@ namespace NM_QPPORT_F3
 
         public unsafe void clear()
         {
-            var s = Module1.uw;
-            Module1.azx(Module1.uw);
-            *(int*)((byte*)s + 12) = 0;
+            Module1.ImportedKeysClear(Module1.importedStatus);
+            Module1.importedStatus->_nRoom = 0;
         }
 
         public unsafe void rel()
         {
-            if (Module1.uw != null)
+            if (Module1.importedStatus != null)
             {
-                var s = Module1.uw;
-                // The pointer is copied to s first, and the field is nulled only after delete, so
-                // a second rel() sees null and skips the release.
-                Module1.bae(Module1.uw);
-                Module1.delete(s);
-                Module1.uw = null;
+                // The field is nulled only after delete, so a second rel() sees null and skips the
+                // release.
+                Module1.CimportedStatusDestruct(Module1.importedStatus);
+                Module1.delete(Module1.importedStatus);
+                Module1.importedStatus = null;
             }
             // Clearing the shared instance makes the next get() build a new one.
-            _iscst = false;
+            _isConstructed = false;
             _this = null;
         }
 
         public unsafe void sortkeys()
         {
-            Module1.azl(Module1.uw);
+            Module1.ImportedKeysSort(Module1.importedStatus);
         }
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -24,7 +24,7 @@ namespace NM_QPPORT_F3
 		/// <summary>
 		/// The name of the result whose value comes next.
 		/// </summary>
-		internal string						Remark;
+		internal string						RsltName;
 
 		public static IntRecMgr create()
 		{
@@ -142,12 +142,12 @@ namespace NM_QPPORT_F3
 			internal List<IntRecProp>	Props = new List<IntRecProp>();
 			internal List<IntRecLab>	Labs = new List<IntRecLab>();
 
-			internal void Set8012(string sm) { ProjId = sm; }
-			internal void Set8022(string sm) { ItemName = sm; }
-			internal void Set8042(string sm) { LotName = sm; }
-			internal void Set8084(string sm) { ProjNr = sm; }
-			internal void Set8104(string sm) { ProjName = sm; }
-			internal void Set8114(string sm) { AB0811 = sm; }
+			internal void SetProjId(string sm) { ProjId = sm; }
+			internal void SetItemName(string sm) { ItemName = sm; }
+			internal void SetLotName(string sm) { LotName = sm; }
+			internal void SetProjNr(string sm) { ProjNr = sm; }
+			internal void SetProjName(string sm) { ProjName = sm; }
+			internal void SetAB0811(string sm) { AB0811 = sm; }
 		}
 
 		public class IntRecProp : IntRecBase
@@ -161,14 +161,14 @@ namespace NM_QPPORT_F3
 			internal string		Loval;
 			internal string		Hival;
 
-			internal void Set4012(string sm) { Name = sm; }
-			internal void Set4014(string sm) { Cat = sm; }
-			internal void Set4024(string sm) { Estnr = sm; }
-			internal void Set4044(string sm) { Targettype = sm; }
-			internal void Set4084(string sm) { Targetval = sm; }
-			internal void Set4104(string sm) { Alldev = sm; }
-			internal void Set4204(string sm) { Loval = sm; }
-			internal void Set4404(string sm) { Hival = sm; }
+			internal void SetName(string sm) { Name = sm; }
+			internal void SetCat(string sm) { Cat = sm; }
+			internal void SetEstnr(string sm) { Estnr = sm; }
+			internal void SetTargettype(string sm) { Targettype = sm; }
+			internal void SetTargetval(string sm) { Targetval = sm; }
+			internal void SetAlldev(string sm) { Alldev = sm; }
+			internal void SetLoval(string sm) { Loval = sm; }
+			internal void SetHival(string sm) { Hival = sm; }
 		}
 
 		public class IntRecLab : IntRecBase
@@ -176,11 +176,11 @@ namespace NM_QPPORT_F3
 			internal string				Name;
 			internal List<IntRecSmpl>	Smpls = new List<IntRecSmpl>();
 
-			internal void Set2102(string sm) { Name = sm; }
+			internal void SetName(string sm) { Name = sm; }
 		}
 
 		/// <summary>
-		/// A sample's results pair each value with the name its manager's Remark held when the
+		/// A sample's results pair each value with the name its manager's RsltName held when the
 		/// value came.
 		/// </summary>
 		public class IntRecSmpl : IntRecBase
@@ -196,10 +196,10 @@ namespace NM_QPPORT_F3
 				_recmgr = recmgr;
 			}
 
-			internal void Set1102(string sm) { Number = sm; }
-			internal void Set1202(string sm) { Excluded = sm == "true"; }
-			internal void Set1404(string sm) { Remark = sm; }
-			internal void Set10204(string sm) { Rslts.Add(new KeyValuePair<string, string>(_recmgr.Remark, sm)); }
+			internal void SetNumber(string sm) { Number = sm; }
+			internal void SetExcluded(string sm) { Excluded = sm == "true"; }
+			internal void SetRemark(string sm) { Remark = sm; }
+			internal void AddRslt(string sm) { Rslts.Add(new KeyValuePair<string, string>(_recmgr.RsltName, sm)); }
 		}
 	}
 }

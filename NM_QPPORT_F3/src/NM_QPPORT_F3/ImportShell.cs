@@ -8,15 +8,13 @@ namespace NM_QPPORT_F3 {
 
 		public ImportShell()
 		{
-			_import = null;
 			_import = ImportShellSub.create();
 		}
 
 		private void releaseImport()
 		{
-			ImportShellSub*			oob = _import;
-			if (oob != null) {
-				ImportShellSub.destroy(oob);
+			if (_import != null) {
+				ImportShellSub.destroy(_import);
 				_import = null;
 			}
 		}
@@ -32,13 +30,10 @@ namespace NM_QPPORT_F3 {
 		/// </summary>
 		public int ini(NM_QPDB_F3.DbQlpfMain* db)
 		{
-			ImportShellSub*			sub = _import;
-			sub->_db = db;
+			_import->_db = db;
 
 			NM_QPDB_F3.SqliteShell* sqlite = ((NM_QPDB_F3.DbQlpfCore*)db)->getSqliteShell();
-			int iRC = sub->_intmgr.ini(sqlite);
-
-			return iRC;
+			return _import->_intmgr.ini(sqlite);
 		}
 
 		/// <summary>
@@ -56,8 +51,7 @@ namespace NM_QPPORT_F3 {
 
 		public int process(sbyte* szPath)
 		{
-			int iRC = _import->process(szPath);
-			return iRC;
+			return _import->process(szPath);
 		}
 
 		protected virtual void Dispose(bool disposing)

@@ -34,12 +34,12 @@ namespace NM_QPPORT_F3 {
 		/// non-Lot element at document level gets 0, so the root keeps its children at document
 		/// level.
 		/// </summary>
-		private int identifyElementName(string smName)
+		private uint identifyElementName(string smName)
 		{
 			uint		rv = 0x0000;
-			uint		idx = m_currElementStack.Peek();
+			uint		enclosing = m_currElementStack.Peek();
 
-			switch (idx) {
+			switch (enclosing) {
 			case 0x00000000:	// document level
 				if (string.Compare(smName, XmlNames_52.Lot) == 0) { rv = 0x8000; break; }
 				break;
@@ -100,19 +100,19 @@ namespace NM_QPPORT_F3 {
 				Debug.Assert(false);
 				break;
 			}
-			return (int)rv;
+			return rv;
 		}
 
 		/// <summary>
 		/// Attribute codes carry bit 2. Unknown names get the element's fallback code, and unlisted
 		/// elements give 0.
 		/// </summary>
-		private int identifyAttName(string smName)
+		private uint identifyAttName(string smName)
 		{
 			uint		rv = 0x0000;
-			uint		idx = m_currElementStack.Peek();
+			uint		enclosing = m_currElementStack.Peek();
 
-			switch (idx) {
+			switch (enclosing) {
 			case 0x00004000:	// INSIDE PROP
 				if (string.Compare(smName, XmlNames_52.Propname) == 0) { rv = 0x4012; break; }
 
@@ -151,7 +151,7 @@ namespace NM_QPPORT_F3 {
 			default:
 				break;
 			}
-			return (int)rv;
+			return rv;
 		}
 
 
@@ -167,9 +167,8 @@ namespace NM_QPPORT_F3 {
 
 		private void destroyRecMgr()
 		{
-			IntRecMgr		pRecmgr = m_recmgr;
-			if (pRecmgr != null) {
-				IntRecMgr.destroy(pRecmgr);
+			if (m_recmgr != null) {
+				IntRecMgr.destroy(m_recmgr);
 				m_recmgr = null;
 			}
 		}
@@ -189,29 +188,24 @@ namespace NM_QPPORT_F3 {
 		/// </summary>
 		public void rel()
 		{
-			IntRecMgr		pRecmgr;
-			pRecmgr = m_recmgr;
 			if (m_recmgr != null) {
 				m_recmgr.rel();
 
-				pRecmgr = m_recmgr;
-				if (pRecmgr != null) {
-					IntRecMgr.destroy(pRecmgr);
-				}
+				IntRecMgr.destroy(m_recmgr);
 				m_recmgr = null;
 			}
 		}
 
 		public int acceptElementAtt(string name, string value)
 		{
-			uint		xx = (uint)identifyAttName(name);
+			uint		code = identifyAttName(name);
 
-			Debug.Assert((xx & 2) != 0); // attribut cache should be "&2" only
+			Debug.Assert((code & 2) != 0); // attribut cache should be "&2" only
 
 			// Values reach the native side as ANSI strings in the system code page, so characters
 			// outside it are not kept. addItem copies the value, so the native string is freed.
 			IntPtr		pVal = Marshal.StringToHGlobalAnsi(value);
-			int			iRC = m_recmgr.addItem(xx, (sbyte*)pVal.ToPointer());
+			int			iRC = m_recmgr.addItem(code, (sbyte*)pVal.ToPointer());
 			Marshal.FreeHGlobal(pVal);
 
 			return iRC;
@@ -227,10 +221,10 @@ namespace NM_QPPORT_F3 {
 
 			Debug.Assert((m_impendingBodytext & 4) != 0); // should be pending body at this time
 
-			uint	xx = m_impendingBodytext;
+			uint	code = m_impendingBodytext;
 
 			IntPtr		pVal = Marshal.StringToHGlobalAnsi(value);
-			int			iRC = m_recmgr.addItem(xx, (sbyte*)pVal.ToPointer());
+			int			iRC = m_recmgr.addItem(code, (sbyte*)pVal.ToPointer());
 			Marshal.FreeHGlobal(pVal);
 
 			m_impendingBodytext = 0;
@@ -240,14 +234,14 @@ namespace NM_QPPORT_F3 {
 
 		public int acceptElementName(string name)
 		{
-			uint		xx;
+			uint		code;
 			int			rv = 0;
 
 			m_nodetype = NodeType.node_bg;
-			xx = (uint)identifyElementName(name);
+			code = identifyElementName(name);
 
 			// Containers expect no body text. A result's value always uses 0x10204.
-			switch (xx) {
+			switch (code) {
 			case 0x00008000:
 			case 0x00004000:
 			case 0x00002000:
@@ -258,7 +252,7 @@ namespace NM_QPPORT_F3 {
 				m_impendingBodytext = 0x10204;
 				break;
 			default: // element with body text
-				m_impendingBodytext = xx;
+				m_impendingBodytext = code;
 				break;
 			}
 
@@ -271,7 +265,7 @@ namespace NM_QPPORT_F3 {
 			case 0x00000000: /* data doc mode */
 				break;
 			case 0x00008000: // lot
-				switch (xx) {
+				switch (code) {
 				case 0x00008000:
 					break;
 				case 0x00004000:
@@ -285,7 +279,7 @@ namespace NM_QPPORT_F3 {
 			case 0x00004000: // prop
 				break;
 			case 0x00002000: //lab
-				switch (xx) {
+				switch (code) {
 				case 0x00001000:
 					rv = m_recmgr.onLab(false);
 					break;
@@ -297,7 +291,7 @@ namespace NM_QPPORT_F3 {
 				break;
 			}
 
-			m_currElementStack.Push(xx);
+			m_currElementStack.Push(code);
 
 
 			return rv;
@@ -305,15 +299,15 @@ namespace NM_QPPORT_F3 {
 
 		public int acceptElementEnd()
 		{
-			uint		xx;
+			uint		code;
 			int			rv = 0;
 
 			m_nodetype = NodeType.node_end;
 
 			// Closing a container reports its end. Closing a value element only pops it.
-			xx = m_currElementStack.Pop();
+			code = m_currElementStack.Pop();
 
-			switch (xx) {
+			switch (code) {
 			case 0x00008000:
 				rv = m_recmgr.onLot(true);
 				break;

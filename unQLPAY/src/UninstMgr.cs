@@ -36,9 +36,7 @@ public class UninstMgr
         string ssep = cs.ToString();
         string smSum = "d:" + ssep + "cq" + ssep;
         smExepath = smExepath.ToLower();
-        int inext = smExepath.IndexOf(smSum);
-        bool in37 = (inext >= 0);
-        return in37;
+        return smExepath.IndexOf(smSum) >= 0;
     }
     public void ini(string smVer, bool gonuke, string smQlRoot)
     {
@@ -58,8 +56,8 @@ public class UninstMgr
         {
             // Matches every start-menu folder whose name begins with Qlpay, so all versions are
             // removed.
-            string[] sbs = Directory.GetDirectories(dirMenu, "Qlpay*");
-            foreach(string s in sbs)
+            string[] dirs = Directory.GetDirectories(dirMenu, "Qlpay*");
+            foreach(string s in dirs)
             {
                 Directory.Delete(s,true);
             }
@@ -80,8 +78,8 @@ public class UninstMgr
             }
             //-------------------------------
             string sSubExe = "Exe_" + this._smVerExe;
-            string dirRedColRoot = Path.Combine(this._smQlRoot, sSubExe);
-            Directory.Delete(dirRedColRoot, true);
+            string dirExe = Path.Combine(this._smQlRoot, sSubExe);
+            Directory.Delete(dirExe, true);
             //-------------------
             string sleaf = "user_" + this._smVerExe + ".cfg";
             string sfilecfg = Path.Combine(this._smQlRoot, sleaf);

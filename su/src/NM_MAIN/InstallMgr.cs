@@ -141,10 +141,9 @@ namespace NM_MAIN
         public InstallMgr()
         {
             string smExepath = null;
-            string newDir = Assembly.GetExecutingAssembly().Location;
+            string smAssy = Assembly.GetExecutingAssembly().Location;
 
-            bool inDVL = inMSVS(newDir);
-            _isDVL = inDVL;
+            _isDVL = inMSVS(smAssy);
 
             if (_isDVL)
             {
@@ -152,7 +151,7 @@ namespace NM_MAIN
             }
             else
             {
-                smExepath = Path.GetDirectoryName(newDir);
+                smExepath = Path.GetDirectoryName(smAssy);
             }
 
             string smDirDist = @"exeSrc";

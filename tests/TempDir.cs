@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Xunit;
 
-// The jobs use the working folder (the Start menu lands there under Mono) and PROGRAMDATA, so the
+// The programs use the working folder (the Start menu lands there under Mono) and PROGRAMDATA, so the
 // tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 

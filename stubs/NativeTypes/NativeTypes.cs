@@ -1,4 +1,4 @@
-// Stand-ins for the native types that NM_QPPORT_F3's decompiled imports (Module1) name: the C++
+// Stand-ins for the native types that NM_QPPORT_F3's native imports (Module1) name: the C++
 // library's (std.*, and the stream types b.*), the NM_LQUT_EC utility library's and the C++
 // exception records. Nothing here is called: each is an opaque, memberless struct, only so that
 // the declarations compile.

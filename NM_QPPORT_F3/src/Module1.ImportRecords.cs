@@ -5,7 +5,7 @@ internal static partial class Module1
     /// <summary>
     /// Builds the import database object, binds it to the SQLite shell, then loads the home
     /// candidates, hosts, labs and lots in that order. Each later load runs only if the earlier
-    /// ones succeeded, and a load that returns -143 still counts as success.
+    /// ones succeeded, and a load that returns NOT_FOUND (-143) still counts as success.
     /// </summary>
     internal static unsafe int IntDbMgrIni(NM_QPPORT_F3.IntDbMgr* self, NM_QPDB_F3.SqliteShell* sqliteShell) {
       int status;
@@ -46,16 +46,16 @@ internal static partial class Module1
         status = GetHostsInfo(GetHostsRecDb((NM_QPDB_F3.DbQlpfCore*)importDb));
         // -143 from hosts or labs lets the chain go on. Any other nonzero status is returned as it
         // is.
-        if (status == -143 || status == 0)
+        if (status == NM_QPDB_F3.DbQlpfCore.NOT_FOUND || status == 0)
         {
           status = GetLabsInfo(GetLabsRecDb((NM_QPDB_F3.DbQlpfCore*)importDb));
-          if (status == -143 || status == 0)
+          if (status == NM_QPDB_F3.DbQlpfCore.NOT_FOUND || status == 0)
           {
             status = GetLotsInfo(GetLotsRecDb((NM_QPDB_F3.DbQlpfCore*)importDb));
             // For lots, -143 is turned into 0, so a caller never gets -143 from this final step.
             // Hosts and labs cannot pass -143 out either, since they always go on to the next
             // load.
-            return status == -143 ? 0 : status;
+            return status == NM_QPDB_F3.DbQlpfCore.NOT_FOUND ? 0 : status;
           }
         }
       }

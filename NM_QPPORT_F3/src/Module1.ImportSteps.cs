@@ -94,21 +94,6 @@ internal partial class Module1
 		return tbl->info();
 	}
 
-	internal unsafe static int GetLotsInfoCond(TblLot* tbl, sbyte* lotName, sbyte* hostA, sbyte* hostB, sbyte* hostC, sbyte* hostD, sbyte* hostE, long* kbLot, am* smTable)
-	{
-		return bkh(tbl, lotName, hostA, hostB, hostC, hostD, hostE, kbLot, smTable);
-	}
-
-	internal unsafe static int GetLotsInfoCondSampling(TblLab* tbl, long kbLot, sbyte* sampling, long* kbLab)
-	{
-		return bll(tbl, kbLot, sampling, kbLab);
-	}
-
-	internal unsafe static void OrphanAll(_Container_base0* self)
-	{
-		bhy(self);
-	}
-
 	internal unsafe static void IntRecMgrDestruct(IntRecMgr* self)
 	{
 		IntRecMgrClear(self);

@@ -321,7 +321,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	internal unsafe static extern void bhy([In][Out] _Container_base0* p0);
+	internal unsafe static extern void OrphanAll([In][Out] _Container_base0* p0);
 
 	/// <summary>
 	/// The return value is read as a single byte. Widening it would read bytes the native routine
@@ -726,7 +726,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("NM_QPDB_F3.dll", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	internal unsafe static extern int bkh([In][Out] TblLot* p0, [In] sbyte* p1, [In] sbyte* p2, [In] sbyte* p3, [In] sbyte* p4, [In] sbyte* p5, [In] sbyte* p6, [In][Out] long* p7, [In] am* p8);
+	internal unsafe static extern int GetLotsInfoCond([In][Out] TblLot* p0, [In] sbyte* p1, [In] sbyte* p2, [In] sbyte* p3, [In] sbyte* p4, [In] sbyte* p5, [In] sbyte* p6, [In][Out] long* p7, [In] am* p8);
 
 	/// <summary>
 	/// The size is a uint, so a request of zero or an overflowing product is not caught here.
@@ -903,7 +903,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("NM_QPDB_F3.dll", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
-	internal unsafe static extern int bll([In][Out] TblLab* p0, long p1, [In] sbyte* p2, [In][Out] long* p3);
+	internal unsafe static extern int GetLotsInfoCondSampling([In][Out] TblLab* p0, long p1, [In] sbyte* p2, [In][Out] long* p3);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]

@@ -191,14 +191,13 @@ internal partial class Module1
 	/// <summary>
 	/// Empties the vector at the start of status: frees its keys and zeroes its block and count.
 	/// </summary>
-	internal unsafe static void ImportedKeysClear(void* status)
+	internal unsafe static void ImportedKeysClear(CimportedStatus* status)
 	{
-		CimportedStatus* s = (CimportedStatus*)status;
-		if (s->_keys != null) {
-			NativeDelete(s->_keys);
+		if (status->_keys != null) {
+			NativeDelete(status->_keys);
 		}
-		s->_keys = null;
-		s->_nKeys = 0;
+		status->_keys = null;
+		status->_nKeys = 0;
 	}
 
 	/// <summary>
